@@ -102,7 +102,7 @@ namespace NationalInstruments.SelbeDorCapabilities.Internal
                 _resourcePathsByFileName[fileName] = resourcePath;
             }
             return assembly.GetManifestResourceStream(resourcePath)
-                ?? throw new InvalidOperationException($"Unable to find manifest resource at " + resourcePath);
+                ?? throw new InvalidOperationException("Unable to find manifest resource at " + resourcePath);
         }
 
         private static string[] GetNamesForModelNameMapping(ulong productId, string productName)
